@@ -1,0 +1,112 @@
+// Stand-in for Unity's engine (UnityEngine): rendering state records: Material, Renderer, Sprite, RenderSettings, ParticleSystem, Animator, Canvas.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Material : Object
+    {
+        public Color color = Color.white;
+
+        public Material()
+        {
+        }
+
+        public Material(Material source)
+        {
+            name = source.name;
+            color = source.color;
+        }
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        public Material[] sharedMaterials = new Material[0];
+
+        public Material sharedMaterial
+        {
+            get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; }
+            set
+            {
+                if (sharedMaterials.Length == 0)
+                {
+                    sharedMaterials = new Material[1];
+                }
+                sharedMaterials[0] = value;
+            }
+        }
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public class Sprite : Object
+    {
+    }
+
+    public static class RenderSettings
+    {
+        public static Color fogColor = Color.gray;
+        public static float fogStartDistance = 0f;
+        public static float fogEndDistance = 300f;
+    }
+
+    // Simulates nothing: keeps the playback time that Simulate advances.
+    public class ParticleSystem : Component
+    {
+        public float time;
+
+        public void Simulate(float t, bool withChildren = true, bool restart = true)
+        {
+            if (restart)
+            {
+                time = 0f;
+            }
+            time += t;
+            if (withChildren)
+            {
+                SimulateChildren(transform, t, restart);
+            }
+        }
+
+        static void SimulateChildren(Transform parent, float t, bool restart)
+        {
+            for (int i = 0; i < parent.childCount; i++)
+            {
+                Transform child = parent.GetChild(i);
+                ParticleSystem ps = child.GetComponent<ParticleSystem>();
+                if (ps != null)
+                {
+                    ps.Simulate(t, true, restart);
+                }
+                else
+                {
+                    SimulateChildren(child, t, restart);
+                }
+            }
+        }
+    }
+
+    // Keeps the parameters it is given; plays no animation.
+    public class Animator : Behaviour
+    {
+        Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
+
+        public void SetBool(string name, bool value)
+        {
+            m_Bools[name] = value;
+        }
+
+        public bool GetBool(string name)
+        {
+            bool v;
+            return m_Bools.TryGetValue(name, out v) && v;
+        }
+    }
+
+    public class Canvas : Behaviour
+    {
+        public Camera worldCamera;
+    }
+}

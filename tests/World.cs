@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is one static world, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts as the game does at launch: an empty world, and the game's static state back to
+/// its initial values (as a fresh process would have it).
+/// </summary>
+public abstract class World : IDisposable
+{
+    protected World()
+    {
+        Engine.Reset();
+        foreach (Type t in typeof(MainGUI).Assembly.GetTypes())
+        {
+            if (t.ContainsGenericParameters)
+                continue;
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (!f.IsLiteral && !f.IsInitOnly)
+                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            }
+            if (t.TypeInitializer != null)
+                t.TypeInitializer.Invoke(null, null);
+        }
+    }
+
+    public void Dispose()
+    {
+        Engine.Reset();
+    }
+}
