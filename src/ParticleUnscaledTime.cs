@@ -46,8 +46,9 @@ public class ParticleUnscaledTime : MonoBehaviour {
 	private void Update () {
         foreach (ParticleSystem ps in list)
         {
+            // The list already holds the children, so each system is advanced once (not withChildren).
             if (ps)
-                ps.Simulate(Time.unscaledDeltaTime, true, false);
+                ps.Simulate(Time.unscaledDeltaTime, false, false);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 using Xunit;
 
@@ -24,8 +25,14 @@ public abstract class World : IDisposable
                 if (!f.IsLiteral && !f.IsInitOnly)
                     f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
             }
-            if (t.TypeInitializer != null)
-                t.TypeInitializer.Invoke(null, null);
+            if (t.TypeInitializer == null)
+                continue;
+            // Reflection's Invoke skips a static constructor that has run: call its body directly.
+            DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, t.Module, true);
+            ILGenerator il = init.GetILGenerator();
+            il.Emit(OpCodes.Call, t.TypeInitializer);
+            il.Emit(OpCodes.Ret);
+            init.Invoke(null, null);
         }
     }
 

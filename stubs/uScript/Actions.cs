@@ -367,15 +367,18 @@ public class uScriptAct_OnInputEventFilter : uScriptLogic
 }
 
 // Casts a ray from the cursor through the camera; include uses layerMask as is, otherwise every layer but
-// those. No camera or no hit gives null, 0 and zero vectors.
+// those. No camera or no hit gives null, 0 and a zero normal, and HitLocation stays the last hit's point
+// (FX_test copies it every call and spawns at "the last cursor hit point").
 [Serializable]
 public class uScriptAct_RaycastFromCursor : uScriptLogic
 {
+    private Vector3 m_LastLocation = Vector3.zero;
+
     public void In(Camera camera, float Distance, LayerMask layerMask, bool include, bool showRay, out GameObject HitObject, out float HitDistance, out Vector3 HitLocation, out Vector3 HitNormal)
     {
         HitObject = null;
         HitDistance = 0f;
-        HitLocation = Vector3.zero;
+        HitLocation = m_LastLocation;
         HitNormal = Vector3.zero;
         if (camera == null)
         {
@@ -388,7 +391,7 @@ public class uScriptAct_RaycastFromCursor : uScriptLogic
         {
             HitObject = hit.transform.gameObject;
             HitDistance = hit.distance;
-            HitLocation = hit.point;
+            HitLocation = m_LastLocation = hit.point;
             HitNormal = hit.normal;
         }
     }
