@@ -25,15 +25,23 @@ public abstract class World : IDisposable
                 if (!f.IsLiteral && !f.IsInitOnly)
                     f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
             }
-            if (t.TypeInitializer == null)
-                continue;
-            // Reflection's Invoke skips a static constructor that has run: call its body directly.
-            DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, t.Module, true);
-            ILGenerator il = init.GetILGenerator();
-            il.Emit(OpCodes.Call, t.TypeInitializer);
-            il.Emit(OpCodes.Ret);
-            init.Invoke(null, null);
+            Relaunch(t);
         }
+    }
+
+    /// <summary>
+    /// Runs a type's static initializers again, as a new process would. Reflection's Invoke skips a
+    /// static constructor that has run, so its body is called directly.
+    /// </summary>
+    protected static void Relaunch(Type t)
+    {
+        if (t.TypeInitializer == null)
+            return;
+        DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, t.Module, true);
+        ILGenerator il = init.GetILGenerator();
+        il.Emit(OpCodes.Call, t.TypeInitializer);
+        il.Emit(OpCodes.Ret);
+        init.Invoke(null, null);
     }
 
     public void Dispose()
