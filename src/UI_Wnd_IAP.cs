@@ -14,20 +14,13 @@ public class UI_Wnd_IAP : MonoBehaviour
     public GameObject CrystalPage;
     public GameObject BoxPage;
 
-    /// <summary>
-    /// Where the last coin or crystal page was opened from.
-    /// </summary>
-    public CrystalShopOpen Source;
-
     public void OpenCoinShop(CrystalShopOpen source)
     {
-        Source = source;
         Show(CoinPage);
     }
 
     public void OpenCrystalShop(CrystalShopOpen source)
     {
-        Source = source;
         Show(CrystalPage);
     }
 

@@ -339,9 +339,7 @@ public class MenuTests : World
         GameEnvironment.Tutorials[6].Done = 1;
         GameEnvironment.Save();
 
-        // As a new process: the game's fields and the prefs cache empty, then the static constructor.
-        foreach (FieldInfo f in typeof(GameEnvironment).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-            f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+        // As a new process: the prefs read from their file again, and GameEnvironment first used.
         typeof(PlayerPrefs).GetField("values", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         Relaunch(typeof(GameEnvironment));
 

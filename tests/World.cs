@@ -18,23 +18,22 @@ public abstract class World : IDisposable
         Engine.Reset();
         foreach (Type t in typeof(MainGUI).Assembly.GetTypes())
         {
-            if (t.ContainsGenericParameters)
-                continue;
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                if (!f.IsLiteral && !f.IsInitOnly)
-                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            }
-            Relaunch(t);
+            if (!t.ContainsGenericParameters)
+                Relaunch(t);
         }
     }
 
     /// <summary>
-    /// Runs a type's static initializers again, as a new process would. Reflection's Invoke skips a
-    /// static constructor that has run, so its body is called directly.
+    /// Gives a type's static fields their initial values again, as a new process would. Reflection's
+    /// Invoke skips a static constructor that has run, so its body is called directly.
     /// </summary>
     protected static void Relaunch(Type t)
     {
+        foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        {
+            if (!f.IsLiteral && !f.IsInitOnly)
+                f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+        }
         if (t.TypeInitializer == null)
             return;
         DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, t.Module, true);

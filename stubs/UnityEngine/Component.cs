@@ -48,21 +48,6 @@ namespace UnityEngine
             return _gameObject.GetComponentInChildren<T>();
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return _gameObject.GetComponentInChildren<T>(includeInactive);
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            return _gameObject.GetComponentsInChildren<T>();
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
-        {
-            return _gameObject.GetComponentsInChildren<T>(includeInactive);
-        }
-
         public T GetComponentInParent<T>()
         {
             return _gameObject.GetComponentInParent<T>();
@@ -85,11 +70,6 @@ namespace UnityEngine
                 else Engine.SendDisable(this);
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return _enabled && Engine.IsLive(_gameObject); }
-        }
     }
 
     public class MonoBehaviour : Behaviour
@@ -97,19 +77,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return Engine.StartCoroutine(this, routine);
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null) routine.done = true;
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in Engine.coroutines)
-            {
-                if (c.routine == routine) c.done = true;
-            }
         }
 
         public void StopAllCoroutines()

@@ -60,10 +60,5 @@ namespace UnityEngine
         {
             get { return _isDone; }
         }
-
-        public float progress
-        {
-            get { return _isDone ? 1f : 0f; }
-        }
     }
 }

@@ -44,11 +44,6 @@ namespace UnityEngine
             get { return _transform; }
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf
         {
             get { return _activeSelf; }
@@ -128,11 +123,6 @@ namespace UnityEngine
         {
             T[] all = GetComponentsInChildren<T>(includeInactive);
             return all.Length > 0 ? all[0] : default(T);
-        }
-
-        public T[] GetComponentsInChildren<T>()
-        {
-            return GetComponentsInChildren<T>(false);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive)

@@ -101,11 +101,6 @@ namespace UnityEngine
             for (int i = 0; i < result.Length; i++) result[i] = (T)found[i];
             return result;
         }
-
-        public static Object[] FindObjectsOfType(Type type)
-        {
-            return Engine.FindObjects(type, false).ToArray();
-        }
     }
 
     public class ScriptableObject : Object
@@ -129,7 +124,6 @@ namespace UnityEngine
     public sealed class AddComponentMenu : Attribute
     {
         public AddComponentMenu(string menuName) { }
-        public AddComponentMenu(string menuName, int order) { }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
@@ -145,13 +139,8 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class RangeAttribute : Attribute
     {
-        public readonly float min;
-        public readonly float max;
-
         public RangeAttribute(float min, float max)
         {
-            this.min = min;
-            this.max = max;
         }
     }
 }

@@ -254,7 +254,6 @@ namespace UnityEngine
     {
         public const int IgnoreRaycastLayer = 1 << 2;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = ~0;
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
@@ -291,7 +290,6 @@ namespace UnityEngine
             return hits;
         }
 
-        // Called by the frame loop once a frame: moves every rigidbody on an active object by its velocity.
         internal static void Step(float deltaTime)
         {
             foreach (Rigidbody rb in Object.FindObjectsOfType<Rigidbody>())

@@ -43,8 +43,6 @@ namespace UnityEngine
         public static void SetString(string key, string value) { Values[key] = value; }
 
         public static int GetInt(string key) { return GetInt(key, 0); }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static string GetString(string key) { return GetString(key, ""); }
 
         public static int GetInt(string key, int defaultValue)
         {
@@ -62,7 +60,6 @@ namespace UnityEngine
         }
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
 
         // Clears the keys and the stored file.
         public static void DeleteAll()

@@ -5,36 +5,12 @@ namespace UnityEngine
 {
     public class Material : Object
     {
-        public Color color = Color.white;
-
-        public Material()
-        {
-        }
-
-        public Material(Material source)
-        {
-            name = source.name;
-            color = source.color;
-        }
     }
 
     public class Renderer : Component
     {
         public bool enabled = true;
         public Material[] sharedMaterials = new Material[0];
-
-        public Material sharedMaterial
-        {
-            get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; }
-            set
-            {
-                if (sharedMaterials.Length == 0)
-                {
-                    sharedMaterials = new Material[1];
-                }
-                sharedMaterials[0] = value;
-            }
-        }
     }
 
     public class MeshRenderer : Renderer

@@ -17,7 +17,6 @@ namespace UnityEngine
         public static float time { get { return (float)_time; } }
         public static float unscaledTime { get { return (float)_unscaledTime; } }
         public static float realtimeSinceStartup { get { return (float)_unscaledTime; } }
-        public static int frameCount { get { return _frameCount; } }
     }
 
     public static class Input
@@ -76,7 +75,6 @@ namespace UnityEngine
             }
         }
 
-        // Called by Engine at the start of a frame.
         internal static void NextFrame()
         {
             lastKeys = new HashSet<KeyCode>(keys);
@@ -118,11 +116,6 @@ namespace UnityEngine
         public static int loadedLevel { get { return _loadedLevel; } }
         public static RuntimePlatform platform { get { return _platform; } }
 
-        public static bool isEditor
-        {
-            get { return _platform == RuntimePlatform.WindowsEditor || _platform == RuntimePlatform.OSXEditor || _platform == RuntimePlatform.LinuxEditor; }
-        }
-
         public static string persistentDataPath
         {
             get
@@ -149,11 +142,6 @@ namespace UnityEngine
         public static void Log(object message)
         {
             Console.WriteLine(message);
-        }
-
-        public static void LogWarning(object message)
-        {
-            Console.WriteLine("Warning: " + message);
         }
 
         public static void LogError(object message)

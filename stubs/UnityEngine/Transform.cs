@@ -63,16 +63,6 @@ namespace UnityEngine
             get { return rotation * Vector3.forward; }
         }
 
-        public Vector3 right
-        {
-            get { return rotation * Vector3.right; }
-        }
-
-        public Vector3 up
-        {
-            get { return rotation * Vector3.up; }
-        }
-
         public Transform parent
         {
             get { return _parent; }
@@ -97,15 +87,6 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return children[index];
-        }
-
-        public Transform Find(string name)
-        {
-            foreach (Transform child in children)
-            {
-                if (child.gameObject._name == name) return child;
-            }
-            return null;
         }
 
         public void SetParent(Transform p)

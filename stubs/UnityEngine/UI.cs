@@ -36,10 +36,6 @@ namespace UnityEngine.UI
     {
         public Color normalColor;
         public Color highlightedColor;
-        public Color pressedColor;
-        public Color disabledColor;
-        public float colorMultiplier;
-        public float fadeDuration;
 
         public static ColorBlock defaultColorBlock
         {
@@ -48,10 +44,6 @@ namespace UnityEngine.UI
                 ColorBlock cb;
                 cb.normalColor = new Color(1f, 1f, 1f, 1f);
                 cb.highlightedColor = new Color(0.9607843f, 0.9607843f, 0.9607843f, 1f);
-                cb.pressedColor = new Color(0.7843137f, 0.7843137f, 0.7843137f, 1f);
-                cb.disabledColor = new Color(0.7843137f, 0.7843137f, 0.7843137f, 0.5019608f);
-                cb.colorMultiplier = 1f;
-                cb.fadeDuration = 0.1f;
                 return cb;
             }
         }
@@ -75,11 +67,9 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        public bool isOn = true;
     }
 
     public class InputField : Selectable
     {
-        public string text = "";
     }
 }

@@ -14,9 +14,6 @@ public class uScriptLogic
 [AttributeUsage(AttributeTargets.All)]
 public class FriendlyNameAttribute : Attribute
 {
-    public string FriendlyName;
-    public string Description;
-
     public FriendlyNameAttribute(string friendlyName)
         : this(friendlyName, "")
     {
@@ -24,19 +21,14 @@ public class FriendlyNameAttribute : Attribute
 
     public FriendlyNameAttribute(string friendlyName, string description)
     {
-        FriendlyName = friendlyName;
-        Description = description;
     }
 }
 
 [AttributeUsage(AttributeTargets.All)]
 public class NodePathAttribute : Attribute
 {
-    public string Path;
-
     public NodePathAttribute(string path)
     {
-        Path = path;
     }
 }
 
