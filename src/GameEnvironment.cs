@@ -51,7 +51,7 @@ public static class GameEnvironment
     public static GameObject CurrentShip;
 
     public static StageInfoData MenuActiveStage;
-    // The MinRank is this stand-in's choice: the code only reads it.
+    // The MinRank is a chosen figure: the code only reads it.
     public static StageInfoData Survival = new StageInfoData { Id = "Survival", MinRank = 3 };
 
     public static SoundGroup Sfx = new SoundGroup("SFX");

@@ -26,7 +26,7 @@ public class Modificator
     public int SetPoints;
     public int Points;
     public int CurrentGrade = 1;
-    // The grade figures are this stand-in's choice: the code only reads them.
+    // The grade figures are chosen: the code only reads them.
     public ModGrade[] Grade =
     {
         new ModGrade { Rate = 10f, Damage = 10f },
