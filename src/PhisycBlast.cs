@@ -14,9 +14,9 @@ public class PhisycBlast : MonoBehaviour
             if (Hit.rigidbody == null)
                 continue;
             Vector3 DirectionVector = Hit.transform.position - gameObject.transform.position;
-            // Force scales down linearly with distance, e.g. at half the radius the factor is half
-            // of BlastForce; beyond the radius Lerp clamps it to zero.
-            Hit.rigidbody.AddForce(DirectionVector * Mathf.Lerp(BlastForce, 0.0f, (DirectionVector.magnitude / BlastRadius)), ForceMode.Impulse);
+            // Force scales down linearly with distance, e.g. at half the radius it is half of
+            // BlastForce; beyond the radius Lerp clamps it to zero.
+            Hit.rigidbody.AddForce(DirectionVector.normalized * Mathf.Lerp(BlastForce, 0.0f, (DirectionVector.magnitude / BlastRadius)), ForceMode.Impulse);
         }
     }
 

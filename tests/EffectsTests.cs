@@ -131,9 +131,9 @@ public class EffectsTests : World
     public void BlastPushesBodiesAwayFallingOffWithDistance()
     {
         PhisycBlast blast = new GameObject("mine").AddComponent<PhisycBlast>();
-        blast.BlastRadius = 2f;
+        blast.BlastRadius = 4f;
         blast.BlastForce = 10f;
-        Rigidbody near = Body(new Vector3(1, 0, 0), true);
+        Rigidbody near = Body(new Vector3(2, 0, 0), true);
         Rigidbody far = Body(new Vector3(5, 0, 0), true);
         Body(new Vector3(0, 0, 1), false);
         UnityEngine.Object.Destroy(blast.gameObject);
