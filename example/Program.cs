@@ -3,8 +3,9 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The start: does what Unity and the scene files would. Builds the main-menu scene, loads a stage
-/// the way the menu does, builds the stage scene, then taps, releases and taps again.
+/// The start: does what Unity and the scene files would. Builds the main-menu scene over the saved
+/// progress, takes a leaderboard prize, loads a stage the way the menu does, builds the stage scene,
+/// then taps, releases and taps again.
 /// </summary>
 public static class Program
 {
@@ -14,13 +15,16 @@ public static class Program
         Engine.SetLevels("MainMenu", "hungar", "Stage1");
         Engine.SetLoadedLevel("MainMenu");
 
-        GameEnvironment.Coins = 1250;
-        GameEnvironment.Crystals = 7;
         GameEnvironment.CurrentShip = ShipPrefab();
 
         MainGUI gui = MainMenu();
         Engine.Frame();
         Console.WriteLine("Menu: coins " + gui.Coins_UI[0].text + ", crystals " + gui.Crystal_UI[0].text);
+
+        // The leaderboard server sends a prize; the level load saves it for the next start.
+        LDController.AddPrize(1250, 7);
+        gui.UpdateData();
+        Console.WriteLine("After the prize: coins " + gui.Coins_UI[0].text + ", crystals " + gui.Crystal_UI[0].text);
 
         gui.LoadLevelWithScreen(gui.LoadingScreenPref, "Stage1");
         for (int i = 0; i < 600 && Application.loadedLevelName != "Stage1"; i++)

@@ -55,10 +55,17 @@ public class EffectsTests : World
         RandomRotation given = new GameObject("fan").AddComponent<RandomRotation>();
         given.UseRandom = false;
         given.Angle = new Vector3(0, 90, 0);
+        Transform shard = new GameObject("shard").transform;
+        shard.SetParent(random.transform, false);
+        shard.localPosition = new Vector3(0, 0, 10);
         Engine.Run(1f);
         foreach (float a in new[] { random.Angle.x, random.Angle.y, random.Angle.z })
             Assert.True(a != 0 && Math.Abs(a) <= 2f, a.ToString());
         Assert.True(given.transform.rotation == Quaternion.Euler(0, 90, 0), given.transform.eulerAngles.ToString());
+
+        // A minute of turns keeps a child at its distance.
+        Engine.Run(59f);
+        Assert.Equal(10f, shard.position.magnitude, 3);
     }
 
     [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -340,7 +339,7 @@ public class MenuTests : World
         GameEnvironment.Save();
 
         // As a new process: the prefs read from their file again, and GameEnvironment first used.
-        typeof(PlayerPrefs).GetField("values", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        Relaunch(typeof(PlayerPrefs));
         Relaunch(typeof(GameEnvironment));
 
         Assert.Equal(1234, GameEnvironment.Coins);

@@ -16,6 +16,7 @@ public abstract class World : IDisposable
     protected World()
     {
         Engine.Reset();
+        PlayerPrefs.DeleteAll();
         foreach (Type t in typeof(MainGUI).Assembly.GetTypes())
         {
             if (!t.ContainsGenericParameters)
@@ -46,5 +47,6 @@ public abstract class World : IDisposable
     public void Dispose()
     {
         Engine.Reset();
+        PlayerPrefs.DeleteAll();
     }
 }

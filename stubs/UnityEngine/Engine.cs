@@ -59,7 +59,6 @@ namespace UnityEngine
             Application._loadedLevel = 0;
             Application.targetFrameRate = -1;
             TouchPressureSupported = false;
-            PlayerPrefs.DeleteAll();
         }
 
         public static void Frame(float seconds = 1f / 60f)

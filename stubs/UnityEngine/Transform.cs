@@ -10,10 +10,11 @@ namespace UnityEngine
         internal Vector3 _localPosition;
         internal Quaternion _localRotation = Quaternion.identity;
 
-        // An all-zero quaternion (a default field) counts as identity.
+        // An all-zero quaternion (a default field) counts as identity; any other is kept at unit length, as in Unity.
         internal static Quaternion Fix(Quaternion q)
         {
-            return q.x == 0f && q.y == 0f && q.z == 0f && q.w == 0f ? Quaternion.identity : q;
+            float n = (float)System.Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+            return n == 0f ? Quaternion.identity : new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
         }
 
         static Quaternion Inverse(Quaternion q)
@@ -43,7 +44,7 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return _parent == null ? _localRotation : _parent.rotation * _localRotation; }
-            set { _localRotation = _parent == null ? Fix(value) : Inverse(_parent.rotation) * Fix(value); }
+            set { _localRotation = Fix(_parent == null ? value : Inverse(_parent.rotation) * Fix(value)); }
         }
 
         public Vector3 eulerAngles
