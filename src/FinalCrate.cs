@@ -26,7 +26,7 @@ public class FinalCrate : MonoBehaviour {
     {
         mr = GetComponentInChildren<MeshRenderer>();
         coll = GetComponent<Collider>();
-        // Sets the GameOver wait flag while the crate is in play.
+        // Holds GameOver's sequence while the crate is in play; die releases it.
         GameOver.Wait = true;
 	}
 	
@@ -60,6 +60,7 @@ public class FinalCrate : MonoBehaviour {
 
     protected void die()
     {
+        GameOver.Wait = false;
         // The cast applies before the multiply, so the seed changes only once per whole second.
         Random.seed = (int)Time.realtimeSinceStartup * 10000;
 

@@ -69,6 +69,7 @@ public class PlaySound : MonoBehaviour {
     AudioSource pAS;
     bool isStarting = false;
     bool Pause = false;
+    bool Counted = false;
 
     public void Start()
     {
@@ -190,6 +191,7 @@ public class PlaySound : MonoBehaviour {
             else
             {
                 Count++;
+                Counted = true;
                 if (AS == null)
                 {
                     AS = Lisner.AddComponent<AudioSource>();
@@ -366,7 +368,7 @@ public class PlaySound : MonoBehaviour {
             else
                 Destroy(pAS, pAS.clip.length);
         }
-        else
+        else if (Counted)
         {
             // The last short-sound user lets AS finish its clip before it is removed.
             Count--;

@@ -243,12 +243,18 @@ public class EffectsTests : World
     [Fact]
     public void SoundWithoutListenerOrClipsRemovesItself()
     {
+        GameObject listener = Listener();
+        Sound(new GameObject("click"), p => p.PlayOnStart = false);
         GameObject go = new GameObject("shot");
-        Sound(go, p => { });
+        Sound(go, p => p.Sound = new AudioClip[0]);
         Engine.Frame();
         Assert.Null(go.GetComponent<PlaySound>());
-        Listener();
-        Sound(go, p => p.Sound = new AudioClip[0]);
+        // The clip-less sound took no count of the shared source, so the click keeps it.
+        GameEnvironment.Sfx.Volume = 0.5f;
+        Assert.Equal(0.25f, listener.GetComponent<AudioSource>().volume, 4);
+        UnityEngine.Object.Destroy(listener);
+        Engine.Frame();
+        Sound(go, p => { });
         Engine.Frame();
         Assert.Null(go.GetComponent<PlaySound>());
     }

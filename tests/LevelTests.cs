@@ -194,7 +194,8 @@ public class LevelTests : World
     {
         TapControl tap = Level();
         ship.transform.rotation = Quaternion.Euler(0, 0, 30);
-        GameOver.Wait = true;
+        FinalCrate crate = new GameObject("Crate").AddComponent<FinalCrate>();
+        crate.gameObject.AddComponent<BoxCollider>();
         GameOver g = new GameObject("GameOver").AddComponent<GameOver>();
         g.HyperExitPrefab = Engine.MakePrefab("Hyper");
         g.MovePrefab = Engine.MakePrefab("Move");
@@ -205,7 +206,7 @@ public class LevelTests : World
         Engine.Run(0.5f);
         Assert.True(hud.BoostButtons.gameObject.activeSelf);
         Assert.Equal(ShipControlType.Relative, ship.ControlType);
-        GameOver.Wait = false;
+        crate.DoDamage(new DmgPar { dmg = crate.Health });
         Engine.Frame();
         Assert.False(hud.BoostButtons.gameObject.activeSelf);
         Assert.False(tap.TouchAnim.GetBool("show"));
@@ -428,6 +429,7 @@ public class LevelTests : World
         Engine.Run(0.15f);
         Assert.Equal(new[] { skin }, mr.sharedMaterials);
         c.DoDamage(new DmgPar { dmg = 30 });
+        Assert.False(GameOver.Wait);
         Engine.Frame();
         Assert.False(go);
         RandomRotation art = GameObject.Find("Die(Clone)").GetComponent<RandomRotation>();
