@@ -73,6 +73,19 @@ public class GraphTests : World
         Assert.Equal(30f, fx[2].transform.eulerAngles.y, 3);
     }
 
+    [Fact]
+    public void PartialDeathOfAnOwnerWithoutNPCControlRunsOnBesideAnotherNpc()
+    {
+        NPC_PartialDeath_Component lone = Graph<NPC_PartialDeath_Component>();
+        lone.ExposedVariables.NPCControl_Owner = lone.gameObject;
+        GameObject[] fx = { Go("fx1", false), Go("fx2", false), Go("fx3", false) };
+        Npc(fx, new[] { Go("h1"), Go("h2"), Go("h3") }, out NPCControl npc);
+        Engine.Run(0.1f);
+        npc.Health = 50;
+        Engine.Run(0.1f);
+        Assert.True(fx[0].activeSelf && !fx[1].activeSelf);
+    }
+
     ToggleComponentTimeDelay Toggle(float time, bool on, out SimpleMove move, out GameObject obj)
     {
         ToggleComponentTimeDelay_Component c = Graph<ToggleComponentTimeDelay_Component>();

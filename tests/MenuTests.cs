@@ -368,6 +368,8 @@ public class MenuTests : World
         hud.ALisner = Add<AudioListener>("Listener", t);
         hud.ALisner.enabled = false;
         hud.Record = Add<Button>("Record", t);
+        hud.RecIndicator = Go("RecIndicator", t);
+        hud.RecIndicator.SetActive(false);
         hud.pause = Win("Pause");
         hud.UICamera = Add<Camera>("UICam", t);
         hud.FinalStat = Go("Final", t);
@@ -384,7 +386,7 @@ public class MenuTests : World
         Assert.Equal(1f, hud.UI_HPShild.fillAmount);
         Assert.Equal("00000", hud.UI_Scores.text);
         Assert.Equal("00000", hud.UI_Coins.text);
-        Assert.True(RKit.isRecording && RKit.getIsRKShowVal());
+        Assert.True(RKit.isRecording && RKit.getIsRKShowVal() && hud.RecIndicator.activeSelf);
         Assert.True(hud.ALisner.enabled);
 
         TapControl.isStoped = true;

@@ -1,4 +1,5 @@
-// Stand-in for the RKit screen-recording device service: keeps the show flag and a recording flag, records nothing.
+// Stand-in for the RKit screen-recording device service: keeps the show flag and a recording flag, records nothing,
+// and tells the HUD that recording started as the native side does.
 public static class RKit
 {
     static bool isRKShow;
@@ -23,5 +24,6 @@ public static class RKit
     public static void startRec()
     {
         isRecording = true;
+        GameGUI.Instance.gameObject.SendMessage("OnRec");
     }
 }

@@ -69,6 +69,13 @@ namespace UnityEngine
             Engine.LiveChanged(this, was);
         }
 
+        // Calls the method on each script of the object that has it.
+        public void SendMessage(string methodName)
+        {
+            foreach (Component c in components.ToArray())
+                Engine.SendMessage(c, methodName);
+        }
+
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));

@@ -87,6 +87,13 @@ public class uScriptAct_DivideInt : uScriptLogic
 
     public void In(int A, int B, out int IntResult, out float FloatResult)
     {
+        if (B == 0)
+        {
+            Debug.LogError("DivideInt: cannot divide by zero");
+            IntResult = 0;
+            FloatResult = 0f;
+            return;
+        }
         IntResult = A / B;
         FloatResult = (float)A / B;
     }
