@@ -17,12 +17,6 @@ namespace UnityEngine
             return n == 0f ? Quaternion.identity : new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
         }
 
-        static Quaternion Inverse(Quaternion q)
-        {
-            float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
-            return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
-        }
-
         public Vector3 localPosition
         {
             get { return _localPosition; }
@@ -38,13 +32,13 @@ namespace UnityEngine
         public Vector3 position
         {
             get { return _parent == null ? _localPosition : _parent.position + _parent.rotation * _localPosition; }
-            set { _localPosition = _parent == null ? value : Inverse(_parent.rotation) * (value - _parent.position); }
+            set { _localPosition = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * (value - _parent.position); }
         }
 
         public Quaternion rotation
         {
             get { return _parent == null ? _localRotation : _parent.rotation * _localRotation; }
-            set { _localRotation = Fix(_parent == null ? value : Inverse(_parent.rotation) * Fix(value)); }
+            set { _localRotation = Fix(_parent == null ? value : Quaternion.Inverse(_parent.rotation) * Fix(value)); }
         }
 
         public Vector3 eulerAngles
