@@ -58,8 +58,8 @@ public class BtnClickTutor : MonoBehaviour {
         {
             yield return null;
         }
-        // Waits until the active mod's points differ from its set points.
-        while (UI_Forge.ActiveMod.Mod.Points == UI_Forge.ActiveMod.Mod.SetPoints)
+        // Waits, also while the mod is taken out again, until the active mod's points differ from its set points.
+        while (UI_Forge.ActiveMod == null || UI_Forge.ActiveMod.Mod.Points == UI_Forge.ActiveMod.Mod.SetPoints)
         {
             yield return null;
         }

@@ -61,8 +61,8 @@ public class FinalCrate : MonoBehaviour {
     protected void die()
     {
         GameOver.Wait = false;
-        // The cast applies before the multiply, so the seed changes only once per whole second.
-        Random.seed = (int)Time.realtimeSinceStartup * 10000;
+        // The seed changes every 0.1 ms, so crates that die within one second drop different loot.
+        Random.seed = (int)(Time.realtimeSinceStartup * 10000);
 
         // Destroy is deferred to the end of the frame, so the component reads and loot drops below
         // still see this object.

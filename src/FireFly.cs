@@ -116,13 +116,19 @@ public class FireFly : MonoBehaviour
         if (SoundSuper2) SoundSuper2.Stop();
         if (SoundSuper3) SoundSuper3.Stop();
 
-        // Stopping the coroutines skips their cleanup, so the shared flag, the turrets and the
-        // effects are reset here.
+        // Stopping the coroutines skips their cleanup, so the shared flag, the turrets, the
+        // effects, the animator flags and the special buttons are reset here.
         ShipContol.BonusUsed = false;
         StopAllCoroutines();
         Activate(ShipContol.Instance.OriginalTurrets);
         GoTurrets2.SetActive(false);
         GoTurrets3.SetActive(false);
+        HealAnim.gameObject.SetActive(false);
+        SuperAnim.SetBool("stateG", false);
+        SuperAnim.SetBool("stateY", false);
+        SuperAnim.SetBool("stateR", false);
+        if (UI_Pnl_Pointer.Instance)
+            UI_Pnl_Pointer.Instance.OnEnable();
         if (ShipContol.Instance.FxLst != null)
         {
             foreach (GameObject g in ShipContol.Instance.FxLst)

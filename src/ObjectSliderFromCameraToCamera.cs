@@ -12,8 +12,13 @@ public class ObjectSliderFromCameraToCamera : MonoBehaviour
     public bool UseYRotation = true;
     void Start()
     {
-        CamFrom = GameObject.FindGameObjectWithTag(CamFromTag).GetComponent<Camera>();
-        CamTo = GameObject.FindGameObjectWithTag(CamToTag).GetComponent<Camera>();
+        GameObject goFrom = GameObject.FindGameObjectWithTag(CamFromTag);
+        GameObject goTo = GameObject.FindGameObjectWithTag(CamToTag);
+        if (goFrom && goTo)
+        {
+            CamFrom = goFrom.GetComponent<Camera>();
+            CamTo = goTo.GetComponent<Camera>();
+        }
         if (CamFrom == null || CamTo == null)
         {
             // Both cameras must be present; LateUpdate dereferences them every frame.

@@ -70,6 +70,7 @@ public class PlaySound : MonoBehaviour {
     bool isStarting = false;
     bool Pause = false;
     bool Counted = false;
+    float BasePitch = 1.0f;
 
     public void Start()
     {
@@ -186,12 +187,16 @@ public class PlaySound : MonoBehaviour {
                     pAS.volume *= Group.Volume;
                 }
                 pAS.pitch = 1.0f + Random.Range(0.0f, RandomPitch);
+                BasePitch = pAS.pitch;
                 pAS.playOnAwake = PlayOnStart;
             }
             else
             {
-                Count++;
-                Counted = true;
+                if (!Counted)
+                {
+                    Count++;
+                    Counted = true;
+                }
                 if (AS == null)
                 {
                     AS = Lisner.AddComponent<AudioSource>();
@@ -283,8 +288,8 @@ public class PlaySound : MonoBehaviour {
         {
             if (RestartPlay || !pAS.isPlaying)
             {
-                // Adds to the current pitch, so repeated plays accumulate the step on top of it.
-                pAS.pitch += PitchAddTT;
+                // The step is added to the pitch set on enable, so it does not pile up over plays.
+                pAS.pitch = BasePitch + PitchAddTT;
                 pAS.clip = Sound[Random.Range(0, Sound.Length)];
                 pAS.loop = Loop;
                 pAS.volume = Volume;

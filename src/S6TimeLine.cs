@@ -53,7 +53,7 @@ public class S6TimeLine : MonoBehaviour
     {
         t += Time.deltaTime;
         // Activates at most one object per frame, even when several are due.
-        if (t >= list[idx].Time)
+        if (idx < list.Count && t >= list[idx].Time)
         {
             list[idx].GO.SetActive(true);
             idx++;

@@ -307,5 +307,17 @@ public class EffectsTests : World
             Assert.Equal(pitches[i], sources[sources.Length - 1].pitch, 4);
             Assert.Null(c.GetComponent<PlaySound>());
         }
+
+        // One sound played again and again steps up from its own pitch, and back to it after the pause.
+        PlaySound bell = Sound(new GameObject("bell"), p => { p.AdditivPitch = 0.1f; p.AdditivTime = 3f; });
+        Engine.Frame();
+        AudioSource[] all = listener.GetComponents<AudioSource>();
+        AudioSource own = all[all.Length - 1];
+        foreach (float[] step in new[] { new[] { 1f, 1.2f }, new[] { 4f, 1f } })
+        {
+            Engine.Run(step[0]);
+            bell.Play();
+            Assert.Equal(step[1], own.pitch, 4);
+        }
     }
 }
