@@ -187,7 +187,7 @@ public class GameGUI : MonoBehaviour
     /// </summary>
     public void Pause()
     {
-        GameObject PauseGameObject = UnityEngine.Object.Instantiate(pause) as GameObject;          // Инициализация паузы
+        GameObject PauseGameObject = UnityEngine.Object.Instantiate(pause);          // Инициализация паузы
         PauseGameObject.transform.SetParent(transform);
 
         Canvas cnv = PauseGameObject.GetComponent<Canvas>();

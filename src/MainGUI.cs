@@ -106,7 +106,7 @@ public class MainGUI : MonoBehaviour
 
             // The field is replaced with the spawned instance, so later code refers to the live
             // object rather than the prefab.
-            MishaPref = Instantiate(MishaPref) as GameObject;
+            MishaPref = Instantiate(MishaPref);
             DontDestroyOnLoad(MishaPref);
 
             AdsController ac = FindObjectOfType<AdsController>();
@@ -251,7 +251,7 @@ public class MainGUI : MonoBehaviour
     {
         ButtonSound.Play();
 
-        GameObject wnd = Instantiate(LabWin) as GameObject;
+        GameObject wnd = Instantiate(LabWin);
         wnd.transform.SetParent(transform);
         Canvas cnv = wnd.GetComponent<Canvas>();
         cnv.worldCamera = UI2Camera;
@@ -269,7 +269,7 @@ public class MainGUI : MonoBehaviour
     {
         ButtonSound.Play();
 
-        GameObject wnd = Instantiate(Settings) as GameObject;
+        GameObject wnd = Instantiate(Settings);
         wnd.transform.SetParent(transform);
         Canvas cnv = wnd.GetComponent<Canvas>();
         cnv.worldCamera = UI2Camera;
@@ -293,7 +293,7 @@ public class MainGUI : MonoBehaviour
     /// </summary>
     public void LoadLevelWithScreen(GameObject Pref, string nm)
     {
-        GameObject go = UnityEngine.Object.Instantiate(Pref) as GameObject;
+        UnityEngine.Object.Instantiate(Pref);
         StartCoroutine(llws(nm));
     }
 
@@ -348,7 +348,7 @@ public class MainGUI : MonoBehaviour
         FlurryMain.logEvent("MM_BT_SURVIVAL");
         ButtonSound.Play();
 
-        GameObject wnd = Instantiate(SurvivalInfo) as GameObject;
+        GameObject wnd = Instantiate(SurvivalInfo);
         wnd.transform.SetParent(transform);
         Canvas cnv = wnd.GetComponent<Canvas>();
         cnv.worldCamera = UI2Camera;
@@ -404,7 +404,7 @@ public class MainGUI : MonoBehaviour
     public void RankButton()
     {
         FlurryMain.logEvent("MM_BT_RANG");
-        GameObject go = Instantiate(PlayerInfoPref) as GameObject;
+        Instantiate(PlayerInfoPref);
     }
 
     public GameObject PlayerInfoPref;

@@ -82,7 +82,7 @@ public class MiniMTutor : MonoBehaviour {
         if (HideCam)
             HideCam.SetActive(false);
 
-        GameObject go = (GameObject)Instantiate(Pref);
+        GameObject go = Instantiate(Pref);
         go.transform.SetParent(MainGUI.Instance.transform, false);
         UI_ClickTutorial ct = go.GetComponent<UI_ClickTutorial>();
         ct.Parent = Btn;

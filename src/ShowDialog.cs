@@ -50,7 +50,7 @@ public class ShowDialog : MonoBehaviour
         if (repl != null  && repl.Show && !repl.DontShow)
         {
             repl.Show = false;
-            GameObject Go = (GameObject)Instantiate(repl.Pref);
+            GameObject Go = Instantiate(repl.Pref);
 
             UI_ShowDialog shd = Go.GetComponent<UI_ShowDialog>();
 
