@@ -163,7 +163,7 @@ public class BtnClickTutor : MonoBehaviour {
 	IEnumerator Scenario3()
 	{
         yield return new WaitForSeconds(StartTime);
-        GameObject go = Instantiate(Pref);
+        Instantiate(Pref);
 		Tut.Done++;
 		Destroy(gameObject);
 	}

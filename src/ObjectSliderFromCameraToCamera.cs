@@ -39,8 +39,8 @@ public class ObjectSliderFromCameraToCamera : MonoBehaviour
         Ray ray = CamTo.ScreenPointToRay(pos);
         // Projects the screen point of this object from CamFrom onto the plane y = 0 as seen by
         // CamTo.
-        Vector3 sum = ray.origin - ray.direction * (ray.origin.y / ray.direction.y);
-        GO.transform.position = sum;
+        Vector3 groundPos = ray.origin - ray.direction * (ray.origin.y / ray.direction.y);
+        GO.transform.position = groundPos;
         GO.transform.rotation = transform.rotation;
         if (UseYRotation)
         {

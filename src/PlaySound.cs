@@ -344,15 +344,12 @@ public class PlaySound : MonoBehaviour {
 
     public void Stop()
     {
-        float PitchAddTT = 0;
         if (pAS != null)
         {
-            pAS.pitch += PitchAddTT;
             pAS.Stop();
         }
         else if (AS != null)
         {
-            AS.pitch += PitchAddTT;
             AS.Stop();
         }
     }

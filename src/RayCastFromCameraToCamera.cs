@@ -28,7 +28,7 @@ public class RayCastFromCameraToCamera : MonoBehaviour
 
         Vector3 pos = from.WorldToScreenPoint(transform.position);
         Ray ray = to.ScreenPointToRay(pos);
-        RaycastHit hit = new RaycastHit();
+        RaycastHit hit;
 
         // Places PlaceObject once, where this object appears on screen in the from camera, hit as
         // seen through the to camera.
