@@ -301,7 +301,7 @@ public class EffectsTests : World
         for (int i = 0; i < gaps.Length; i++)
         {
             Engine.Run(gaps[i]);
-            GameObject c = (GameObject)UnityEngine.Object.Instantiate(coin);
+            GameObject c = UnityEngine.Object.Instantiate(coin);
             Engine.Frame();
             AudioSource[] sources = listener.GetComponents<AudioSource>();
             Assert.Equal(pitches[i], sources[sources.Length - 1].pitch, 4);

@@ -157,7 +157,7 @@ public class GraphTests : World
     [Fact]
     public void ClickToShootSpawnsAtAimPointWithRandomDirection()
     {
-        Shooter(out GameObject prefab);
+        Shooter(out _);
         Engine.Run(1f, 0.05f);
         Bullet[] shots = Shots();
         Assert.Equal(10, shots.Length);
@@ -174,7 +174,7 @@ public class GraphTests : World
     [Fact]
     public void ClickToShootKeepsLastAimPointAndUsesCurentPlace()
     {
-        FX_test g = Shooter(out GameObject prefab);
+        FX_test g = Shooter(out _);
         Engine.Frame();
         Engine.SetMouse(Vector3.zero);
         Engine.Run(0.5f);
